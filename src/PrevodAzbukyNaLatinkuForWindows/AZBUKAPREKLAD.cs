@@ -109,7 +109,7 @@ namespace Latinka
                         {
                             if (slovoLatinka[i] == 'C')
                             {
-                                prevodAzbukyNaLatinku.Append('X');
+                                prevodAzbukyNaLatinku.Append('Х');
                             }
                             else
                             {
@@ -168,10 +168,10 @@ namespace Latinka
                                 break;
                         }
                         break;
-                    case 'E': prevodAzbukyNaLatinku.Append('E'); break;
-                    case 'É': prevodAzbukyNaLatinku.Append('E'); break;
-                    case 'é': prevodAzbukyNaLatinku.Append('e'); break;
-                    case 'e': prevodAzbukyNaLatinku.Append('e'); break;
+                    case 'E': prevodAzbukyNaLatinku.Append('Е'); break;
+                    case 'É': prevodAzbukyNaLatinku.Append('Е'); break;
+                    case 'é': prevodAzbukyNaLatinku.Append('е'); break;
+                    case 'e': prevodAzbukyNaLatinku.Append('е'); break;
                     case 'Ê': prevodAzbukyNaLatinku.Append(slovoLatinka[i]); break;
                     case 'ê': prevodAzbukyNaLatinku.Append(slovoLatinka[i]); break;
                     case 'Ě': case 'ě':
@@ -183,7 +183,7 @@ namespace Latinka
                             }
                             else
                             {
-                                prevodAzbukyNaLatinku.Append('e');
+                                prevodAzbukyNaLatinku.Append('е');
                             }
                             break;
                         }
@@ -197,7 +197,7 @@ namespace Latinka
                                 }
                                 else
                                 {
-                                    prevodAzbukyNaLatinku.Append('e');
+                                    prevodAzbukyNaLatinku.Append('е');
                                 }
                                 break;
                             default:
@@ -207,13 +207,13 @@ namespace Latinka
                                 }
                                 else
                                 {
-                                    prevodAzbukyNaLatinku.Append("e");
+                                    prevodAzbukyNaLatinku.Append("е");
                                 }
                                 break;
                         }
                         break;
-                    case 'Ë': prevodAzbukyNaLatinku.Append('E'); break;
-                    case 'ë': prevodAzbukyNaLatinku.Append('e'); break;
+                    case 'Ë': prevodAzbukyNaLatinku.Append('Е'); break;
+                    case 'ë': prevodAzbukyNaLatinku.Append('е'); break;
                     case 'F': prevodAzbukyNaLatinku.Append('Ф'); break;
                     case 'f': prevodAzbukyNaLatinku.Append('ф');
                         break;
@@ -260,7 +260,7 @@ namespace Latinka
                                 }
                                 else
                                 {
-                                    prevodAzbukyNaLatinku.Append('ë');
+                                    prevodAzbukyNaLatinku.Append('ё');
                                 }
                                 i++;
                                 break;
@@ -274,11 +274,11 @@ namespace Latinka
                                     {
                                         if (slovoLatinka[i] == 'J')
                                         {
-                                            prevodAzbukyNaLatinku.Append('E');
+                                            prevodAzbukyNaLatinku.Append('Е');
                                         }
                                         else
                                         {
-                                            prevodAzbukyNaLatinku.Append('e');
+                                            prevodAzbukyNaLatinku.Append('е');
                                         }
                                         i++;
                                         break;
@@ -289,11 +289,11 @@ namespace Latinka
 
                                     if (slovoLatinka[i] == 'J')
                                     {
-                                        prevodAzbukyNaLatinku.Append('E');
+                                        prevodAzbukyNaLatinku.Append('Е');
                                     }
                                     else
                                     {
-                                        prevodAzbukyNaLatinku.Append('e');
+                                        prevodAzbukyNaLatinku.Append('е');
                                     }
                                     i++;
                                     break;
@@ -306,11 +306,11 @@ namespace Latinka
                                     case 'o': case 'u':
                                         if (slovoLatinka[i] == 'J')
                                         {
-                                            prevodAzbukyNaLatinku.Append('E');
+                                            prevodAzbukyNaLatinku.Append('Е');
                                         }
                                         else
                                         {
-                                            prevodAzbukyNaLatinku.Append('e');
+                                            prevodAzbukyNaLatinku.Append('е');
                                         }
                                         i++;
                                         break;
@@ -389,11 +389,11 @@ namespace Latinka
                         {
                             if (slovoLatinka[i] == 'Ň')
                             {
-                                prevodAzbukyNaLatinku.Append('Й');
+                                prevodAzbukyNaLatinku.Append("Нь");
                             }
                             else
                             {
-                                prevodAzbukyNaLatinku.Append('й');
+                                prevodAzbukyNaLatinku.Append("нь");
                             }
                             break;
                         }
@@ -428,11 +428,11 @@ namespace Latinka
                         {
                             if (slovoLatinka[i] == 'O')
                             {
-                                prevodAzbukyNaLatinku.Append('O');
+                                prevodAzbukyNaLatinku.Append('О');
                             }
                             else
                             {
-                                prevodAzbukyNaLatinku.Append('o');
+                                prevodAzbukyNaLatinku.Append('о');
                             }
                             break;
                         }
@@ -452,11 +452,11 @@ namespace Latinka
                             default:
                                 if (slovoLatinka[i] == 'O')
                                 {
-                                    prevodAzbukyNaLatinku.Append('O');
+                                    prevodAzbukyNaLatinku.Append('О');
                                 }
                                 else
                                 {
-                                    prevodAzbukyNaLatinku.Append('o');
+                                    prevodAzbukyNaLatinku.Append('о');
                                 }
                                 break;
                         }
@@ -466,7 +466,7 @@ namespace Latinka
                     case 'Q': prevodAzbukyNaLatinku.Append("Кв"); break;
                     case 'q': prevodAzbukyNaLatinku.Append("кв"); break;
                     case 'R': prevodAzbukyNaLatinku.Append('Р'); break;
-                    case 'r': prevodAzbukyNaLatinku.Append('p'); break;
+                    case 'r': prevodAzbukyNaLatinku.Append('р'); break;
                     case 'S': prevodAzbukyNaLatinku.Append('С'); break;
                     case 's': prevodAzbukyNaLatinku.Append('с'); break;
                     case 'Š': case 'š':

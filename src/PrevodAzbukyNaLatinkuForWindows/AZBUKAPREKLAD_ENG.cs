@@ -65,8 +65,8 @@ namespace Latinka
                         break;
                     case 'D': prevodAzbukyNaLatinku.Append('Д'); break;
                     case 'd': prevodAzbukyNaLatinku.Append('д'); break;
-                    case 'E': case 'É': case 'Ë': prevodAzbukyNaLatinku.Append('E'); break;
-                    case 'e': case 'é': case 'ë': prevodAzbukyNaLatinku.Append('e'); break;
+                    case 'E': case 'É': case 'Ë': prevodAzbukyNaLatinku.Append('Е'); break;
+                    case 'e': case 'é': case 'ë': prevodAzbukyNaLatinku.Append('е'); break;
                     case 'F': prevodAzbukyNaLatinku.Append('Ф'); break;
                     case 'f': prevodAzbukyNaLatinku.Append('ф'); break;
                     case 'G': case 'H': prevodAzbukyNaLatinku.Append('Г'); break;
@@ -116,11 +116,11 @@ namespace Latinka
                                     {
                                         if (slovoLatinka[i] == 'Y')
                                         {
-                                            prevodAzbukyNaLatinku.Append('E');
+                                            prevodAzbukyNaLatinku.Append('Е');
                                         }
                                         else
                                         {
-                                            prevodAzbukyNaLatinku.Append('e');
+                                            prevodAzbukyNaLatinku.Append('е');
                                         }
                                         i++;
                                         break;
@@ -190,11 +190,11 @@ namespace Latinka
                         {
                             if (slovoLatinka[i] == 'K')
                             {
-                                prevodAzbukyNaLatinku.Append('K');
+                                prevodAzbukyNaLatinku.Append('К');
                             }
                             else
                             {
-                                prevodAzbukyNaLatinku.Append('k');
+                                prevodAzbukyNaLatinku.Append('к');
                             }
                             break;
                         }
@@ -202,22 +202,22 @@ namespace Latinka
                         {
                             if (slovoLatinka[i] == 'K')
                             {
-                                prevodAzbukyNaLatinku.Append('X');
+                                prevodAzbukyNaLatinku.Append('Х');
                             }
                             else
                             {
-                                prevodAzbukyNaLatinku.Append('x');
+                                prevodAzbukyNaLatinku.Append('х');
                             }
                             i++;
                             break;
                         }
                         if (slovoLatinka[i] == 'K')
                         {
-                            prevodAzbukyNaLatinku.Append('K');
+                            prevodAzbukyNaLatinku.Append('К');
                         }
                         else
                         {
-                            prevodAzbukyNaLatinku.Append('k');
+                            prevodAzbukyNaLatinku.Append('к');
                         }
                         break;
                     case 'L': prevodAzbukyNaLatinku.Append('Л'); break;
@@ -233,18 +233,18 @@ namespace Latinka
                     case 'Q': prevodAzbukyNaLatinku.Append("?Q?"); break;
                     case 'q': prevodAzbukyNaLatinku.Append("?q?"); break;
                     case 'R': prevodAzbukyNaLatinku.Append('Р'); break;
-                    case 'r': prevodAzbukyNaLatinku.Append('p'); break;
+                    case 'r': prevodAzbukyNaLatinku.Append('р'); break;
                     case 'S': case 's':
 
                         if (i + 1 >= slovoLatinka.Length)
                         {
                             if (slovoLatinka[i] == 'S')
                             {
-                                prevodAzbukyNaLatinku.Append('C');
+                                prevodAzbukyNaLatinku.Append('С');
                             }
                             else
                             {
-                                prevodAzbukyNaLatinku.Append('c');
+                                prevodAzbukyNaLatinku.Append('с');
                             }
                             break;
                         }
@@ -295,11 +295,11 @@ namespace Latinka
 
                         if (slovoLatinka[i] == 'S')
                         {
-                            prevodAzbukyNaLatinku.Append('C');
+                            prevodAzbukyNaLatinku.Append('С');
                         }
                         else
                         {
-                            prevodAzbukyNaLatinku.Append('c');
+                            prevodAzbukyNaLatinku.Append('с');
                         }
                         break;
                     case 'T': case 't':

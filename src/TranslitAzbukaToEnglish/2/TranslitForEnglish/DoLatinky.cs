@@ -88,7 +88,7 @@ namespace Azbuka
                                     case 'м':
                                     case 'н': { if (slovoAzbuka[i] == 'Е') vysledek.Append('Ě'); else vysledek.Append('ě'); break; }
                                     case ' ':
-                                    case 'a':
+                                    case 'а':
                                     case 'А':
                                     case 'Е':
                                     case 'И':

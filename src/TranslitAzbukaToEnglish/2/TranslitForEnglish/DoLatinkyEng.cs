@@ -41,7 +41,7 @@ namespace Azbuka
                                 switch (slovoAzbuka[i - 1])
                                 {
                                     case ' ':
-                                    case 'a':
+                                    case 'а':
                                     case 'А':
                                     case 'Е':
                                     case 'И':
