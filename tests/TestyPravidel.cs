@@ -50,5 +50,14 @@ namespace PrevodAzbukyNaLatinku.Tests
         {
             Assert.Equal(ocekavany, Azbuka.DoLatinkyEng.VratSlovo(text));
         }
+
+        [Fact]
+        public void Ň_na_konci_a_je_po_samohlasce_a()
+        {
+            Assert.Equal("конь", Latinka.DoAzbuky.VratSlovo("koň"));
+            Assert.Equal("КОНь", Latinka.DoAzbuky.VratSlovo("KOŇ"));
+            Assert.Equal("znajet", Azbuka.DoLatinky.VratSlovo("знает"));
+            Assert.Equal("znayet", Azbuka.DoLatinkyEng.VratSlovo("знает"));
+        }
     }
 }
