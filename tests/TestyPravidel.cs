@@ -9,6 +9,9 @@ namespace PrevodAzbukyNaLatinku.Tests
         [InlineData("chleb šči", "хлеб щи")]
         [InlineData("jama jug jolka", "яма юг ёлка")]
         [InlineData("Jeli znajet", "Ели знает")]
+        [InlineData("dom muka máma", "дом мука мама")]
+        [InlineData("ňaňa ňuch ňobo ďoma", "няня нюх нёбо дёма")]
+        [InlineData("ťoťa ťul staťje", "тётя тюл статье")]
         [InlineData("1+2=3!", "1+2=3!")]
         [InlineData("", "")]
         public void DoAzbuky(string text, string ocekavany)
@@ -31,6 +34,7 @@ namespace PrevodAzbukyNaLatinku.Tests
         [InlineData("дядя Нюра Дёма", "ďaďa Ňura Ďoma")]
         [InlineData("хлеб щи", "chleb šči")]
         [InlineData("яма юг ёж", "jama jug jož")]
+        [InlineData("тётя тюль мясо мёд мюсли", "ťoťa ťul mjaso mjod mjusli")]
         [InlineData("Ель и поет", "Jel i pojet")]
         [InlineData("объезд письмо", "objezd pismo")]
         [InlineData("1+2=3!", "1+2=3!")]

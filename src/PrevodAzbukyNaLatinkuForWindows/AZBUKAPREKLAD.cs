@@ -30,7 +30,7 @@ namespace Latinka
                         }
                         switch (slovoLatinka[i - 1])
                         {
-                            case 'Ď': case 'ď':
+                            case 'Ď': case 'Ň': case 'Ť': case 'ď': case 'ň': case 'ť':
                                 if (slovoLatinka[i] == 'A')
                                 {
                                     prevodAzbukyNaLatinku.Append('Я');
@@ -67,7 +67,7 @@ namespace Latinka
                         }
                         switch (slovoLatinka[i - 1])
                         {
-                            case 'D': case 'M': case 'V': case 'd': case 'm': case 'v':
+                            case 'Ď': case 'Ň': case 'Ť': case 'ď': case 'ň': case 'ť':
                                 if (slovoLatinka[i] == 'Á')
                                 {
                                     prevodAzbukyNaLatinku.Append('Я');
@@ -399,7 +399,7 @@ namespace Latinka
                         }
                         switch (slovoLatinka[i + 1])
                         {
-                            case 'J': case 'O': case 'j': case 'o':
+                            case 'A': case 'J': case 'O': case 'U': case 'a': case 'j': case 'o': case 'u':
 
                                 if (slovoLatinka[i] == 'Ň')
                                 {
@@ -438,7 +438,7 @@ namespace Latinka
                         }
                         switch (slovoLatinka[i - 1])
                         {
-                            case 'D': case 'M': case 'd': case 'm': case 'Č':
+                            case 'Ď': case 'Ň': case 'Ť': case 'ď': case 'ň': case 'ť': case 'Č':
                             case 'č': case 'Š': case 'š': case 'Ž': case 'ž':
                                 if (slovoLatinka[i] == 'O')
                                 {
@@ -541,7 +541,16 @@ namespace Latinka
                                             }
                                             break;
                                         default:
-                                            continue;
+                                            if (slovoLatinka[i] == 'Ť')
+                                            {
+                                                prevodAzbukyNaLatinku.Append("Ть");
+                                            }
+                                            else
+                                            {
+                                                prevodAzbukyNaLatinku.Append("ть");
+                                            }
+                                            i++;
+                                            break;
                                     }
                                 }
                                 else
@@ -554,6 +563,16 @@ namespace Latinka
                                     {
                                         prevodAzbukyNaLatinku.Append("ть");
                                     }
+                                }
+                                break;
+                            case 'A': case 'O': case 'U': case 'a': case 'o': case 'u':
+                                if (slovoLatinka[i] == 'Ť')
+                                {
+                                    prevodAzbukyNaLatinku.Append('Т');
+                                }
+                                else
+                                {
+                                    prevodAzbukyNaLatinku.Append('т');
                                 }
                                 break;
                             default:
@@ -583,7 +602,7 @@ namespace Latinka
                         }
                         switch (slovoLatinka[i - 1])
                         {
-                            case 'M': case 'm': case 'Ď': case 'ď': case 'Ň': case 'ň':
+                            case 'Ť': case 'ť': case 'Ď': case 'ď': case 'Ň': case 'ň':
                                 if (slovoLatinka[i] == 'U')
                                 {
                                     prevodAzbukyNaLatinku.Append('Ю');

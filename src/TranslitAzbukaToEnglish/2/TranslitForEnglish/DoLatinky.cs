@@ -122,14 +122,14 @@ namespace Azbuka
                                 {
                                     case 'Д':
                                     case 'Ж':
-                                    case 'М':
+                                    case 'Т':
                                     case 'Н':
                                     case 'Ч':
                                     case 'Ш':
                                     case 'Щ':
                                     case 'д':
                                     case 'ж':
-                                    case 'м':
+                                    case 'т':
                                     case 'н':
                                     case 'ч':
                                     case 'ш':
@@ -322,10 +322,10 @@ namespace Azbuka
                                 switch (slovoAzbuka[i - 1])
                                 {
                                     case 'Д': 
-                                    case 'М':
+                                    case 'Т':
                                     case 'Н':
                                     case 'д': 
-                                    case 'м':
+                                    case 'т':
                                     case 'н':{ if (slovoAzbuka[i] == (char)1070) vysledek.Append("U"); else vysledek.Append("u"); break; }
 
                                     default: { if (slovoAzbuka[i] == (char)1070) vysledek.Append("Ju"); else vysledek.Append("ju"); break; }
@@ -347,10 +347,10 @@ namespace Azbuka
                                 switch (slovoAzbuka[i - 1])
                                 {
                                     case 'Д': 
-                                    case 'М': 
+                                    case 'Т': 
                                     case 'Н': 
                                     case 'д': 
-                                    case 'м': 
+                                    case 'т': 
                                     case 'н': { if (slovoAzbuka[i] == (char)1071) vysledek.Append("A"); else vysledek.Append("a"); break; }
                                     default: { if (slovoAzbuka[i] == (char)1071) vysledek.Append("Ja"); else vysledek.Append("ja"); break; }
                                 }
