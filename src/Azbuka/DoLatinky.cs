@@ -18,8 +18,8 @@ namespace Azbuka
                     case 'ъ': { break; }// zde přidávat případně písmo, které se nemá zapisovat
                     case 'ь': { break; }
 
-                    case 'А': { if (slovoAzbuka[i] == (char)1040) vysledek.Append('A'); else vysledek.Append('a'); break; }
-                    case 'а': { if (slovoAzbuka[i] == (char)1040) vysledek.Append('A'); else vysledek.Append('a'); break; }
+                    case 'А': { if (slovoAzbuka[i] == 'А') vysledek.Append('A'); else vysledek.Append('a'); break; }
+                    case 'а': { if (slovoAzbuka[i] == 'А') vysledek.Append('A'); else vysledek.Append('a'); break; }
 
                     case 'Б': { vysledek.Append('B'); break; }
                     case 'б': { vysledek.Append('b'); break; }
@@ -43,11 +43,11 @@ namespace Azbuka
                                     case 'ё':
                                     case 'ь':
                                     case 'ю':
-                                    case 'я': { if (slovoAzbuka[i] == (char)1044) vysledek.Append('Ď'); else vysledek.Append('ď'); break; } 
-                                    default: { if (slovoAzbuka[i] == (char)1044) vysledek.Append('D'); else vysledek.Append('d'); break; }
+                                    case 'я': { if (slovoAzbuka[i] == 'Д') vysledek.Append('Ď'); else vysledek.Append('ď'); break; } 
+                                    default: { if (slovoAzbuka[i] == 'Д') vysledek.Append('D'); else vysledek.Append('d'); break; }
                                 }
                             }
-                            else if (slovoAzbuka[i] == (char)1044) vysledek.Append('D');
+                            else if (slovoAzbuka[i] == 'Д') vysledek.Append('D');
                             else vysledek.Append('d');
                             break;
                         }
@@ -64,12 +64,12 @@ namespace Azbuka
                                     case 'ё':
                                     case 'ь':
                                     case 'ю':
-                                    case 'я': { if (slovoAzbuka[i] == (char)1044) vysledek.Append('Ď'); else vysledek.Append('ď'); break; }
-                                    default: { if (slovoAzbuka[i] == (char)1044) vysledek.Append('D'); else vysledek.Append('d'); break; }
+                                    case 'я': { if (slovoAzbuka[i] == 'Д') vysledek.Append('Ď'); else vysledek.Append('ď'); break; }
+                                    default: { if (slovoAzbuka[i] == 'Д') vysledek.Append('D'); else vysledek.Append('d'); break; }
                                        
                                 }
                             }
-                            else if (slovoAzbuka[i] == (char)1044) vysledek.Append('D');
+                            else if (slovoAzbuka[i] == 'Д') vysledek.Append('D');
                             else vysledek.Append('d');
                             break;
                         }
@@ -145,8 +145,8 @@ namespace Azbuka
                             break;
                         }
 
-                    case 'Ж': { vysledek.Append((char)381); break; }
-                    case 'ж': { vysledek.Append((char)382); break; }
+                    case 'Ж': { vysledek.Append('Ž'); break; }
+                    case 'ж': { vysledek.Append('ž'); break; }
 
                     case 'З': { vysledek.Append('Z'); break; }
                     case 'з': { vysledek.Append('z'); break; }
@@ -192,12 +192,12 @@ namespace Azbuka
                                     case 'ё':
                                     case 'ь':
                                     case 'ю':
-                                    case 'я': { if (slovoAzbuka[i] == (char)1053) vysledek.Append('Ň'); else vysledek.Append('ň'); break; }
-                                    default: { if (slovoAzbuka[i] == (char)1053) vysledek.Append('N'); else vysledek.Append('n'); break; }
+                                    case 'я': { if (slovoAzbuka[i] == 'Н') vysledek.Append('Ň'); else vysledek.Append('ň'); break; }
+                                    default: { if (slovoAzbuka[i] == 'Н') vysledek.Append('N'); else vysledek.Append('n'); break; }
                                        
                                 }
                              }
-                             else if (slovoAzbuka[i] == (char)1053) vysledek.Append('N');
+                             else if (slovoAzbuka[i] == 'Н') vysledek.Append('N');
                              else vysledek.Append('n');
                             break;
                         }
@@ -214,14 +214,14 @@ namespace Azbuka
                                     case 'ё':
                                     case 'ь':
                                     case 'ю':
-                                    case 'я': { if (slovoAzbuka[i] == (char)1053) vysledek.Append('Ň'); else vysledek.Append('ň'); break; }
-                                    default: { if (slovoAzbuka[i] == (char)1053) vysledek.Append('N'); else vysledek.Append('n'); break; }
+                                    case 'я': { if (slovoAzbuka[i] == 'Н') vysledek.Append('Ň'); else vysledek.Append('ň'); break; }
+                                    default: { if (slovoAzbuka[i] == 'Н') vysledek.Append('N'); else vysledek.Append('n'); break; }
                                        
                                 }
                             }
                             else
                             {
-                                if (slovoAzbuka[i] == (char)1053) vysledek.Append('N');
+                                if (slovoAzbuka[i] == 'Н') vysledek.Append('N');
                                 else vysledek.Append('n');
                             }
                             break;
@@ -252,12 +252,12 @@ namespace Azbuka
                                     case 'ё':
                                     case 'ь':
                                     case 'ю':
-                                    case 'я': { if (slovoAzbuka[i] == (char)1058) vysledek.Append('Ť'); else vysledek.Append('ť'); break; }
-                                    default: { if (slovoAzbuka[i] == (char)1058) vysledek.Append('T'); else vysledek.Append('t'); break; }
+                                    case 'я': { if (slovoAzbuka[i] == 'Т') vysledek.Append('Ť'); else vysledek.Append('ť'); break; }
+                                    default: { if (slovoAzbuka[i] == 'Т') vysledek.Append('T'); else vysledek.Append('t'); break; }
                                        
                                 }
                             }
-                            else if (slovoAzbuka[i] == (char)1058) vysledek.Append('T');
+                            else if (slovoAzbuka[i] == 'Т') vysledek.Append('T');
                             else vysledek.Append('t');
                             break;
                         }
@@ -274,14 +274,14 @@ namespace Azbuka
                                     case 'ё':
                                     case 'ь':
                                     case 'ю':
-                                    case 'я': { if (slovoAzbuka[i] == (char)1058) vysledek.Append('Ť'); else vysledek.Append('ť'); break; }
-                                    default: { if (slovoAzbuka[i] == (char)1058) vysledek.Append('T'); else vysledek.Append('t'); break; }
+                                    case 'я': { if (slovoAzbuka[i] == 'Т') vysledek.Append('Ť'); else vysledek.Append('ť'); break; }
+                                    default: { if (slovoAzbuka[i] == 'Т') vysledek.Append('T'); else vysledek.Append('t'); break; }
                                        
                                 }
                             }
                             else
                             {
-                                if (slovoAzbuka[i] == (char)1058) vysledek.Append('T');
+                                if (slovoAzbuka[i] == 'Т') vysledek.Append('T');
                                 else vysledek.Append('t');
                             }
                             break;
@@ -326,14 +326,14 @@ namespace Azbuka
                                     case 'Н':
                                     case 'д': 
                                     case 'т':
-                                    case 'н':{ if (slovoAzbuka[i] == (char)1070) vysledek.Append("U"); else vysledek.Append("u"); break; }
+                                    case 'н':{ if (slovoAzbuka[i] == 'Ю') vysledek.Append("U"); else vysledek.Append("u"); break; }
 
-                                    default: { if (slovoAzbuka[i] == (char)1070) vysledek.Append("Ju"); else vysledek.Append("ju"); break; }
+                                    default: { if (slovoAzbuka[i] == 'Ю') vysledek.Append("Ju"); else vysledek.Append("ju"); break; }
                                 }
                             }
                             else
                             {
-                                if (slovoAzbuka[i] == (char)1070) vysledek.Append("Ju");
+                                if (slovoAzbuka[i] == 'Ю') vysledek.Append("Ju");
                                 else vysledek.Append("ju");
                             }
                             break;
@@ -351,13 +351,13 @@ namespace Azbuka
                                     case 'Н': 
                                     case 'д': 
                                     case 'т': 
-                                    case 'н': { if (slovoAzbuka[i] == (char)1071) vysledek.Append("A"); else vysledek.Append("a"); break; }
-                                    default: { if (slovoAzbuka[i] == (char)1071) vysledek.Append("Ja"); else vysledek.Append("ja"); break; }
+                                    case 'н': { if (slovoAzbuka[i] == 'Я') vysledek.Append("A"); else vysledek.Append("a"); break; }
+                                    default: { if (slovoAzbuka[i] == 'Я') vysledek.Append("Ja"); else vysledek.Append("ja"); break; }
                                 }
                             }
                             else
                             {
-                                if (slovoAzbuka[i] == (char)1071) vysledek.Append("Ja");
+                                if (slovoAzbuka[i] == 'Я') vysledek.Append("Ja");
                                 else vysledek.Append("ja");
                             }
                             break;

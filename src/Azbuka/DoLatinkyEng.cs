@@ -18,8 +18,8 @@ namespace Azbuka
                     case 'ъ': { break; }// zde přidávat případně písmo, které se nemá zapisovat
                     case 'ь': { break; }
 
-                    case 'А': { if (slovoAzbuka[i] == (char)1040) vysledek.Append('A'); else vysledek.Append('a'); break; }
-                    case 'а': { if (slovoAzbuka[i] == (char)1040) vysledek.Append('A'); else vysledek.Append('a'); break; }
+                    case 'А': { if (slovoAzbuka[i] == 'А') vysledek.Append('A'); else vysledek.Append('a'); break; }
+                    case 'а': { if (slovoAzbuka[i] == 'А') vysledek.Append('A'); else vysledek.Append('a'); break; }
 
                     case 'Б': { vysledek.Append('B'); break; }
                     case 'б': { vysledek.Append('b'); break; }
