@@ -8,7 +8,7 @@ namespace Latinka
 
         public static string VratSlovo(string slovoLatinka)
         {
-            StringBuilder prevodAzbukyNaLatinku = new StringBuilder(100000);
+            StringBuilder vysledek = new StringBuilder(100000);
             int i;
 
             for (i = 0; i < slovoLatinka.Length; i++)
@@ -20,11 +20,11 @@ namespace Latinka
                         {
                             if (slovoLatinka[i] == 'A')
                             {
-                                prevodAzbukyNaLatinku.Append('А');
+                                vysledek.Append('А');
                             }
                             else
                             {
-                                prevodAzbukyNaLatinku.Append('а');
+                                vysledek.Append('а');
                             }
                             break;
                         }
@@ -33,21 +33,21 @@ namespace Latinka
                             case 'Ď': case 'Ň': case 'Ť': case 'ď': case 'ň': case 'ť':
                                 if (slovoLatinka[i] == 'A')
                                 {
-                                    prevodAzbukyNaLatinku.Append('Я');
+                                    vysledek.Append('Я');
                                 }
                                 else
                                 {
-                                    prevodAzbukyNaLatinku.Append('я');
+                                    vysledek.Append('я');
                                 }
                                 break;
                             default:
                                 if (slovoLatinka[i] == 'A')
                                 {
-                                    prevodAzbukyNaLatinku.Append('А');
+                                    vysledek.Append('А');
                                 }
                                 else
                                 {
-                                    prevodAzbukyNaLatinku.Append('а');
+                                    vysledek.Append('а');
                                 }
                                 break;
                         }
@@ -57,11 +57,11 @@ namespace Latinka
                         {
                             if (slovoLatinka[i] == 'Á')
                             {
-                                prevodAzbukyNaLatinku.Append('А');
+                                vysledek.Append('А');
                             }
                             else
                             {
-                                prevodAzbukyNaLatinku.Append('а');
+                                vysledek.Append('а');
                             }
                             break;
                         }
@@ -70,38 +70,38 @@ namespace Latinka
                             case 'Ď': case 'Ň': case 'Ť': case 'ď': case 'ň': case 'ť':
                                 if (slovoLatinka[i] == 'Á')
                                 {
-                                    prevodAzbukyNaLatinku.Append('Я');
+                                    vysledek.Append('Я');
                                 }
                                 else
                                 {
-                                    prevodAzbukyNaLatinku.Append('я');
+                                    vysledek.Append('я');
                                 }
                                 break;
                             default:
                                 if (slovoLatinka[i] == 'Á')
                                 {
-                                    prevodAzbukyNaLatinku.Append('А');
+                                    vysledek.Append('А');
                                 }
                                 else
                                 {
-                                    prevodAzbukyNaLatinku.Append('а');
+                                    vysledek.Append('а');
                                 }
                                 break;
                         }
                         break;
 
-                    case 'B': prevodAzbukyNaLatinku.Append('Б'); break;
-                    case 'b': prevodAzbukyNaLatinku.Append('б'); break;
+                    case 'B': vysledek.Append('Б'); break;
+                    case 'b': vysledek.Append('б'); break;
                     case 'C': case 'c':
                         if (i + 1 >= slovoLatinka.Length)
                         {
                             if (slovoLatinka[i] == 'C')
                             {
-                                prevodAzbukyNaLatinku.Append('Ц');
+                                vysledek.Append('Ц');
                             }
                             else
                             {
-                                prevodAzbukyNaLatinku.Append('ц');
+                                vysledek.Append('ц');
                             }
                             break;
                         }
@@ -109,38 +109,38 @@ namespace Latinka
                         {
                             if (slovoLatinka[i] == 'C')
                             {
-                                prevodAzbukyNaLatinku.Append('Х');
+                                vysledek.Append('Х');
                             }
                             else
                             {
-                                prevodAzbukyNaLatinku.Append('х');
+                                vysledek.Append('х');
                             }
                             i++;
                             break;
                         }
                         if (slovoLatinka[i] == 'C')
                         {
-                            prevodAzbukyNaLatinku.Append('Ц');
+                            vysledek.Append('Ц');
                         }
                         else
                         {
-                            prevodAzbukyNaLatinku.Append('ц');
+                            vysledek.Append('ц');
                         }
                         break;
-                    case 'Č': prevodAzbukyNaLatinku.Append('Ч'); break;
-                    case 'č': prevodAzbukyNaLatinku.Append('ч'); break;
-                    case 'D': prevodAzbukyNaLatinku.Append('Д'); break;
-                    case 'd': prevodAzbukyNaLatinku.Append('д'); break;
+                    case 'Č': vysledek.Append('Ч'); break;
+                    case 'č': vysledek.Append('ч'); break;
+                    case 'D': vysledek.Append('Д'); break;
+                    case 'd': vysledek.Append('д'); break;
                     case 'Ď': case 'ď':
                         if (i + 1 >= slovoLatinka.Length)
                         {
                             if (slovoLatinka[i] == 'Ď')
                             {
-                                prevodAzbukyNaLatinku.Append("Дь");
+                                vysledek.Append("Дь");
                             }
                             else
                             {
-                                prevodAzbukyNaLatinku.Append("дь");
+                                vysledek.Append("дь");
                             }
                             break;
                         }
@@ -149,41 +149,41 @@ namespace Latinka
                             case 'A': case 'O': case 'U': case 'a': case 'o': case 'u':
                                 if (slovoLatinka[i] == 'Ď')
                                 {
-                                    prevodAzbukyNaLatinku.Append('Д');
+                                    vysledek.Append('Д');
                                 }
                                 else
                                 {
-                                    prevodAzbukyNaLatinku.Append('д');
+                                    vysledek.Append('д');
                                 }
                                 break;
                             default:
                                 if (slovoLatinka[i] == 'Ď')
                                 {
-                                    prevodAzbukyNaLatinku.Append("Дь");
+                                    vysledek.Append("Дь");
                                 }
                                 else
                                 {
-                                    prevodAzbukyNaLatinku.Append("дь");
+                                    vysledek.Append("дь");
                                 }
                                 break;
                         }
                         break;
-                    case 'E': prevodAzbukyNaLatinku.Append('Е'); break;
-                    case 'É': prevodAzbukyNaLatinku.Append('Е'); break;
-                    case 'é': prevodAzbukyNaLatinku.Append('е'); break;
-                    case 'e': prevodAzbukyNaLatinku.Append('е'); break;
-                    case 'Ê': prevodAzbukyNaLatinku.Append(slovoLatinka[i]); break;
-                    case 'ê': prevodAzbukyNaLatinku.Append(slovoLatinka[i]); break;
+                    case 'E': vysledek.Append('Е'); break;
+                    case 'É': vysledek.Append('Е'); break;
+                    case 'é': vysledek.Append('е'); break;
+                    case 'e': vysledek.Append('е'); break;
+                    case 'Ê': vysledek.Append(slovoLatinka[i]); break;
+                    case 'ê': vysledek.Append(slovoLatinka[i]); break;
                     case 'Ě': case 'ě':
                         if (i - 1 < 0)
                         {
                             if (slovoLatinka[i] == 'Ě')
                             {
-                                prevodAzbukyNaLatinku.Append('Е');
+                                vysledek.Append('Е');
                             }
                             else
                             {
-                                prevodAzbukyNaLatinku.Append('е');
+                                vysledek.Append('е');
                             }
                             break;
                         }
@@ -193,59 +193,59 @@ namespace Latinka
                             case 'd': case 'm': case 'n': case 'v':
                                 if (slovoLatinka[i] == 'Ě')
                                 {
-                                    prevodAzbukyNaLatinku.Append('Е');
+                                    vysledek.Append('Е');
                                 }
                                 else
                                 {
-                                    prevodAzbukyNaLatinku.Append('е');
+                                    vysledek.Append('е');
                                 }
                                 break;
                             default:
                                 if (slovoLatinka[i] == 'Ě')
                                 {
-                                    prevodAzbukyNaLatinku.Append("Е");
+                                    vysledek.Append("Е");
                                 }
                                 else
                                 {
-                                    prevodAzbukyNaLatinku.Append("е");
+                                    vysledek.Append("е");
                                 }
                                 break;
                         }
                         break;
-                    case 'Ë': prevodAzbukyNaLatinku.Append('Е'); break;
-                    case 'ë': prevodAzbukyNaLatinku.Append('е'); break;
-                    case 'F': prevodAzbukyNaLatinku.Append('Ф'); break;
-                    case 'f': prevodAzbukyNaLatinku.Append('ф');
+                    case 'Ë': vysledek.Append('Е'); break;
+                    case 'ë': vysledek.Append('е'); break;
+                    case 'F': vysledek.Append('Ф'); break;
+                    case 'f': vysledek.Append('ф');
                         break;
-                    case 'G': case 'H': prevodAzbukyNaLatinku.Append('Г'); break;
-                    case 'g': case 'h': prevodAzbukyNaLatinku.Append('г'); break;
-                    case 'I': prevodAzbukyNaLatinku.Append('И'); break;
-                    case 'i': prevodAzbukyNaLatinku.Append('и'); break;
+                    case 'G': case 'H': vysledek.Append('Г'); break;
+                    case 'g': case 'h': vysledek.Append('г'); break;
+                    case 'I': vysledek.Append('И'); break;
+                    case 'i': vysledek.Append('и'); break;
                     case 'J': case 'j':
                         if (i + 1 >= slovoLatinka.Length)
                         {
                             if (slovoLatinka[i] == 'J')
                             {
-                                prevodAzbukyNaLatinku.Append('Й');
+                                vysledek.Append('Й');
                             }
                             else
                             {
-                                prevodAzbukyNaLatinku.Append('й');
+                                vysledek.Append('й');
                             }
                             break;
                         }
-                        if (prevodAzbukyNaLatinku.Length - 1 >= 0)
+                        if (vysledek.Length - 1 >= 0)
                         {
-                            if (prevodAzbukyNaLatinku[prevodAzbukyNaLatinku.Length - 1] == 'ь' ||
-                            prevodAzbukyNaLatinku[prevodAzbukyNaLatinku.Length - 1] == 'Ь')
+                            if (vysledek[vysledek.Length - 1] == 'ь' ||
+                            vysledek[vysledek.Length - 1] == 'Ь')
                             {
                                 if (slovoLatinka[i] == 'J')
                                 {
-                                    prevodAzbukyNaLatinku.Append('И');
+                                    vysledek.Append('И');
                                 }
                                 else
                                 {
-                                    prevodAzbukyNaLatinku.Append('и');
+                                    vysledek.Append('и');
                                 }
                                 break;
                             }
@@ -256,29 +256,29 @@ namespace Latinka
                             case 'O': case 'o':
                                 if (slovoLatinka[i] == 'J')
                                 {
-                                    prevodAzbukyNaLatinku.Append('Ё');
+                                    vysledek.Append('Ё');
                                 }
                                 else
                                 {
-                                    prevodAzbukyNaLatinku.Append('ё');
+                                    vysledek.Append('ё');
                                 }
                                 i++;
                                 break;
                             case 'E': case 'e':
-                                if (prevodAzbukyNaLatinku.Length - 1 >= 0)
+                                if (vysledek.Length - 1 >= 0)
                                 {
-                                    if (prevodAzbukyNaLatinku[prevodAzbukyNaLatinku.Length - 1] == 'ь' ||
-                                    prevodAzbukyNaLatinku[prevodAzbukyNaLatinku.Length - 1] == 'Ь' ||
-                                    prevodAzbukyNaLatinku[prevodAzbukyNaLatinku.Length - 1] == 'ъ' ||
-                                    prevodAzbukyNaLatinku[prevodAzbukyNaLatinku.Length - 1] == 'Ъ')
+                                    if (vysledek[vysledek.Length - 1] == 'ь' ||
+                                    vysledek[vysledek.Length - 1] == 'Ь' ||
+                                    vysledek[vysledek.Length - 1] == 'ъ' ||
+                                    vysledek[vysledek.Length - 1] == 'Ъ')
                                     {
                                         if (slovoLatinka[i] == 'J')
                                         {
-                                            prevodAzbukyNaLatinku.Append('Е');
+                                            vysledek.Append('Е');
                                         }
                                         else
                                         {
-                                            prevodAzbukyNaLatinku.Append('е');
+                                            vysledek.Append('е');
                                         }
                                         i++;
                                         break;
@@ -289,11 +289,11 @@ namespace Latinka
 
                                     if (slovoLatinka[i] == 'J')
                                     {
-                                        prevodAzbukyNaLatinku.Append('Е');
+                                        vysledek.Append('Е');
                                     }
                                     else
                                     {
-                                        prevodAzbukyNaLatinku.Append('е');
+                                        vysledek.Append('е');
                                     }
                                     i++;
                                     break;
@@ -306,11 +306,11 @@ namespace Latinka
                                     case 'o': case 'u':
                                         if (slovoLatinka[i] == 'J')
                                         {
-                                            prevodAzbukyNaLatinku.Append('Е');
+                                            vysledek.Append('Е');
                                         }
                                         else
                                         {
-                                            prevodAzbukyNaLatinku.Append('е');
+                                            vysledek.Append('е');
                                         }
                                         i++;
                                         break;
@@ -320,18 +320,18 @@ namespace Latinka
 
                                 break;
                             case 'I': case 'i':
-                                if (prevodAzbukyNaLatinku.Length - 1 >= 0)
+                                if (vysledek.Length - 1 >= 0)
                                 {
-                                    if (prevodAzbukyNaLatinku[prevodAzbukyNaLatinku.Length - 1] == 'ь'
-                                    || prevodAzbukyNaLatinku[prevodAzbukyNaLatinku.Length - 1] == 'Ь')
+                                    if (vysledek[vysledek.Length - 1] == 'ь'
+                                    || vysledek[vysledek.Length - 1] == 'Ь')
                                     {
                                         if (slovoLatinka[i] == 'J')
                                         {
-                                            prevodAzbukyNaLatinku.Append('И');
+                                            vysledek.Append('И');
                                         }
                                         else
                                         {
-                                            prevodAzbukyNaLatinku.Append('и');
+                                            vysledek.Append('и');
                                         }
                                         i++;
                                     }
@@ -345,55 +345,55 @@ namespace Latinka
                             case 'U': case 'u':
                                 if (slovoLatinka[i] == 'J')
                                 {
-                                    prevodAzbukyNaLatinku.Append('Ю');
+                                    vysledek.Append('Ю');
                                 }
                                 else
                                 {
-                                    prevodAzbukyNaLatinku.Append('ю');
+                                    vysledek.Append('ю');
                                 }
                                 i++;
                                 break;
                             case 'A': case 'a':
                                 if (slovoLatinka[i] == 'J')
                                 {
-                                    prevodAzbukyNaLatinku.Append('Я');
+                                    vysledek.Append('Я');
                                 }
                                 else
                                 {
-                                    prevodAzbukyNaLatinku.Append('я');
+                                    vysledek.Append('я');
                                 }
                                 i++;
                                 break;
                             default:
                                 if (slovoLatinka[i] == 'J')
                                 {
-                                    prevodAzbukyNaLatinku.Append('Й');
+                                    vysledek.Append('Й');
                                 }
                                 else
                                 {
-                                    prevodAzbukyNaLatinku.Append('й');
+                                    vysledek.Append('й');
                                 }
                                 break;
                         }
                         break;
-                    case 'K': prevodAzbukyNaLatinku.Append('К'); break;
-                    case 'k': prevodAzbukyNaLatinku.Append('к'); break;
-                    case 'L': prevodAzbukyNaLatinku.Append('Л'); break;
-                    case 'l': prevodAzbukyNaLatinku.Append('л'); break;
-                    case 'M': prevodAzbukyNaLatinku.Append('М'); break;
-                    case 'm': prevodAzbukyNaLatinku.Append('м'); break;
-                    case 'N': prevodAzbukyNaLatinku.Append('Н'); break;
-                    case 'n': prevodAzbukyNaLatinku.Append('н'); break;
+                    case 'K': vysledek.Append('К'); break;
+                    case 'k': vysledek.Append('к'); break;
+                    case 'L': vysledek.Append('Л'); break;
+                    case 'l': vysledek.Append('л'); break;
+                    case 'M': vysledek.Append('М'); break;
+                    case 'm': vysledek.Append('м'); break;
+                    case 'N': vysledek.Append('Н'); break;
+                    case 'n': vysledek.Append('н'); break;
                     case 'Ň': case 'ň':
                         if (i + 1 >= slovoLatinka.Length)
                         {
                             if (slovoLatinka[i] == 'Ň')
                             {
-                                prevodAzbukyNaLatinku.Append("Нь");
+                                vysledek.Append("Нь");
                             }
                             else
                             {
-                                prevodAzbukyNaLatinku.Append("нь");
+                                vysledek.Append("нь");
                             }
                             break;
                         }
@@ -403,21 +403,21 @@ namespace Latinka
 
                                 if (slovoLatinka[i] == 'Ň')
                                 {
-                                    prevodAzbukyNaLatinku.Append('Н');
+                                    vysledek.Append('Н');
                                 }
                                 else
                                 {
-                                    prevodAzbukyNaLatinku.Append('н');
+                                    vysledek.Append('н');
                                 }
                                 break;
                             default:
                                 if (slovoLatinka[i] == 'Ň')
                                 {
-                                    prevodAzbukyNaLatinku.Append("Нь");
+                                    vysledek.Append("Нь");
                                 }
                                 else
                                 {
-                                    prevodAzbukyNaLatinku.Append("нь");
+                                    vysledek.Append("нь");
                                 }
                                 break;
                         }
@@ -428,11 +428,11 @@ namespace Latinka
                         {
                             if (slovoLatinka[i] == 'O')
                             {
-                                prevodAzbukyNaLatinku.Append('О');
+                                vysledek.Append('О');
                             }
                             else
                             {
-                                prevodAzbukyNaLatinku.Append('о');
+                                vysledek.Append('о');
                             }
                             break;
                         }
@@ -442,43 +442,43 @@ namespace Latinka
                             case 'č': case 'Š': case 'š': case 'Ž': case 'ž':
                                 if (slovoLatinka[i] == 'O')
                                 {
-                                    prevodAzbukyNaLatinku.Append('Ё');
+                                    vysledek.Append('Ё');
                                 }
                                 else
                                 {
-                                    prevodAzbukyNaLatinku.Append('ё');
+                                    vysledek.Append('ё');
                                 }
                                 break;
                             default:
                                 if (slovoLatinka[i] == 'O')
                                 {
-                                    prevodAzbukyNaLatinku.Append('О');
+                                    vysledek.Append('О');
                                 }
                                 else
                                 {
-                                    prevodAzbukyNaLatinku.Append('о');
+                                    vysledek.Append('о');
                                 }
                                 break;
                         }
                         break;
-                    case 'P': prevodAzbukyNaLatinku.Append('П'); break;
-                    case 'p': prevodAzbukyNaLatinku.Append('п'); break;
-                    case 'Q': prevodAzbukyNaLatinku.Append("Кв"); break;
-                    case 'q': prevodAzbukyNaLatinku.Append("кв"); break;
-                    case 'R': prevodAzbukyNaLatinku.Append('Р'); break;
-                    case 'r': prevodAzbukyNaLatinku.Append('р'); break;
-                    case 'S': prevodAzbukyNaLatinku.Append('С'); break;
-                    case 's': prevodAzbukyNaLatinku.Append('с'); break;
+                    case 'P': vysledek.Append('П'); break;
+                    case 'p': vysledek.Append('п'); break;
+                    case 'Q': vysledek.Append("Кв"); break;
+                    case 'q': vysledek.Append("кв"); break;
+                    case 'R': vysledek.Append('Р'); break;
+                    case 'r': vysledek.Append('р'); break;
+                    case 'S': vysledek.Append('С'); break;
+                    case 's': vysledek.Append('с'); break;
                     case 'Š': case 'š':
                         if (i + 1 >= slovoLatinka.Length)
                         {
                             if (slovoLatinka[i] == 'Š')
                             {
-                                prevodAzbukyNaLatinku.Append('Ш');
+                                vysledek.Append('Ш');
                             }
                             else
                             {
-                                prevodAzbukyNaLatinku.Append('ш');
+                                vysledek.Append('ш');
                             }
                         }
                         else
@@ -487,38 +487,38 @@ namespace Latinka
                             {
                                 if (slovoLatinka[i] == 'Š')
                                 {
-                                    prevodAzbukyNaLatinku.Append('Щ');
+                                    vysledek.Append('Щ');
                                 }
                                 else
                                 {
-                                    prevodAzbukyNaLatinku.Append('щ');
+                                    vysledek.Append('щ');
                                 }
                                 i++;
                             }
                             else if (slovoLatinka[i] == 'Š')
                             {
-                                prevodAzbukyNaLatinku.Append('Ш');
+                                vysledek.Append('Ш');
                             }
                             else
                             {
-                                prevodAzbukyNaLatinku.Append('ш');
+                                vysledek.Append('ш');
                             }
                         }
 
 
                         break;
-                    case 'T': prevodAzbukyNaLatinku.Append('Т'); break;
-                    case 't': prevodAzbukyNaLatinku.Append('т'); break;
+                    case 'T': vysledek.Append('Т'); break;
+                    case 't': vysledek.Append('т'); break;
                     case 'Ť': case 'ť':
                         if (i + 1 >= slovoLatinka.Length)
                         {
                             if (slovoLatinka[i] == 'Ť')
                             {
-                                prevodAzbukyNaLatinku.Append("Ть");
+                                vysledek.Append("Ть");
                             }
                             else
                             {
-                                prevodAzbukyNaLatinku.Append("ть");
+                                vysledek.Append("ть");
                             }
                             break;
                         }
@@ -533,21 +533,21 @@ namespace Latinka
 
                                             if (slovoLatinka[i] == 'Ť')
                                             {
-                                                prevodAzbukyNaLatinku.Append('Т');
+                                                vysledek.Append('Т');
                                             }
                                             else
                                             {
-                                                prevodAzbukyNaLatinku.Append('т');
+                                                vysledek.Append('т');
                                             }
                                             break;
                                         default:
                                             if (slovoLatinka[i] == 'Ť')
                                             {
-                                                prevodAzbukyNaLatinku.Append("Ть");
+                                                vysledek.Append("Ть");
                                             }
                                             else
                                             {
-                                                prevodAzbukyNaLatinku.Append("ть");
+                                                vysledek.Append("ть");
                                             }
                                             i++;
                                             break;
@@ -557,32 +557,32 @@ namespace Latinka
                                 {
                                     if (slovoLatinka[i] == 'Ť')
                                     {
-                                        prevodAzbukyNaLatinku.Append("Ть");
+                                        vysledek.Append("Ть");
                                     }
                                     else
                                     {
-                                        prevodAzbukyNaLatinku.Append("ть");
+                                        vysledek.Append("ть");
                                     }
                                 }
                                 break;
                             case 'A': case 'O': case 'U': case 'a': case 'o': case 'u':
                                 if (slovoLatinka[i] == 'Ť')
                                 {
-                                    prevodAzbukyNaLatinku.Append('Т');
+                                    vysledek.Append('Т');
                                 }
                                 else
                                 {
-                                    prevodAzbukyNaLatinku.Append('т');
+                                    vysledek.Append('т');
                                 }
                                 break;
                             default:
                                 if (slovoLatinka[i] == 'Ť')
                                 {
-                                    prevodAzbukyNaLatinku.Append("Ть");
+                                    vysledek.Append("Ть");
                                 }
                                 else
                                 {
-                                    prevodAzbukyNaLatinku.Append("ть");
+                                    vysledek.Append("ть");
                                 }
                                 break;
                         }
@@ -592,11 +592,11 @@ namespace Latinka
                         {
                             if (slovoLatinka[i] == 'U')
                             {
-                                prevodAzbukyNaLatinku.Append('У');
+                                vysledek.Append('У');
                             }
                             else
                             {
-                                prevodAzbukyNaLatinku.Append('у');
+                                vysledek.Append('у');
                             }
                             break;
                         }
@@ -605,53 +605,53 @@ namespace Latinka
                             case 'Ť': case 'ť': case 'Ď': case 'ď': case 'Ň': case 'ň':
                                 if (slovoLatinka[i] == 'U')
                                 {
-                                    prevodAzbukyNaLatinku.Append('Ю');
+                                    vysledek.Append('Ю');
                                 }
                                 else
                                 {
-                                    prevodAzbukyNaLatinku.Append('ю');
+                                    vysledek.Append('ю');
                                 }
                                 break;
                             default:
                                 if (slovoLatinka[i] == 'U')
                                 {
-                                    prevodAzbukyNaLatinku.Append('У');
+                                    vysledek.Append('У');
                                 }
                                 else
                                 {
-                                    prevodAzbukyNaLatinku.Append('у');
+                                    vysledek.Append('у');
                                 }
                                 break;
                         }
 
                         break;
-                    case 'V': prevodAzbukyNaLatinku.Append('В'); break;
-                    case 'v': prevodAzbukyNaLatinku.Append('в'); break;
-                    case 'W': prevodAzbukyNaLatinku.Append('В'); break;
-                    case 'w': prevodAzbukyNaLatinku.Append('в'); break;
-                    case 'X': prevodAzbukyNaLatinku.Append("Кс"); break;
-                    case 'x': prevodAzbukyNaLatinku.Append("кс"); break;
-                    case 'Y': prevodAzbukyNaLatinku.Append('Ы'); break;
-                    case 'y': prevodAzbukyNaLatinku.Append('ы'); break;
-                    case 'Z': prevodAzbukyNaLatinku.Append('З'); break;
-                    case 'z': prevodAzbukyNaLatinku.Append('з'); break;
-                    case 'Ž': prevodAzbukyNaLatinku.Append('Ж'); break;
-                    case 'ž': prevodAzbukyNaLatinku.Append('ж'); break;
-                    case 'Ţ': prevodAzbukyNaLatinku.Append(slovoLatinka[i]); break;
-                    case 'ţ': prevodAzbukyNaLatinku.Append(slovoLatinka[i]); break;
-                    case '[': prevodAzbukyNaLatinku.Append(slovoLatinka[i]); break;
-                    case '\\': prevodAzbukyNaLatinku.Append(slovoLatinka[i]); break;
-                    case ']': prevodAzbukyNaLatinku.Append(slovoLatinka[i]); break;
-                    case '^': prevodAzbukyNaLatinku.Append(slovoLatinka[i]); break;
-                    case '_': prevodAzbukyNaLatinku.Append(slovoLatinka[i]); break;
-                    case '`': prevodAzbukyNaLatinku.Append(slovoLatinka[i]); break;
+                    case 'V': vysledek.Append('В'); break;
+                    case 'v': vysledek.Append('в'); break;
+                    case 'W': vysledek.Append('В'); break;
+                    case 'w': vysledek.Append('в'); break;
+                    case 'X': vysledek.Append("Кс"); break;
+                    case 'x': vysledek.Append("кс"); break;
+                    case 'Y': vysledek.Append('Ы'); break;
+                    case 'y': vysledek.Append('ы'); break;
+                    case 'Z': vysledek.Append('З'); break;
+                    case 'z': vysledek.Append('з'); break;
+                    case 'Ž': vysledek.Append('Ж'); break;
+                    case 'ž': vysledek.Append('ж'); break;
+                    case 'Ţ': vysledek.Append(slovoLatinka[i]); break;
+                    case 'ţ': vysledek.Append(slovoLatinka[i]); break;
+                    case '[': vysledek.Append(slovoLatinka[i]); break;
+                    case '\\': vysledek.Append(slovoLatinka[i]); break;
+                    case ']': vysledek.Append(slovoLatinka[i]); break;
+                    case '^': vysledek.Append(slovoLatinka[i]); break;
+                    case '_': vysledek.Append(slovoLatinka[i]); break;
+                    case '`': vysledek.Append(slovoLatinka[i]); break;
                     default:
-                        prevodAzbukyNaLatinku.Append(slovoLatinka[i]);
+                        vysledek.Append(slovoLatinka[i]);
                         break;
                 }
             }
 
-            return prevodAzbukyNaLatinku.ToString();
+            return vysledek.ToString();
 
         }//vrat slovo
     }

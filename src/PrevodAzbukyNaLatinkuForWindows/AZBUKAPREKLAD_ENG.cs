@@ -8,7 +8,7 @@ namespace Latinka
 
         public static string VratSlovo(string slovoLatinka)
         {
-            StringBuilder prevodAzbukyNaLatinku = new StringBuilder(100000);
+            StringBuilder vysledek = new StringBuilder(100000);
             int i;
 
             for (i = 0; i < slovoLatinka.Length; i++)
@@ -18,26 +18,26 @@ namespace Latinka
                     case 'A':
                     case 'a': if (slovoLatinka[i] == 'A')
                         {
-                            prevodAzbukyNaLatinku.Append('А');
+                            vysledek.Append('А');
                         }
                         else
                         {
-                            prevodAzbukyNaLatinku.Append('а');
+                            vysledek.Append('а');
                         } break;
 
-                    case 'B': prevodAzbukyNaLatinku.Append('Б'); break;
-                    case 'b': prevodAzbukyNaLatinku.Append('б'); break;
+                    case 'B': vysledek.Append('Б'); break;
+                    case 'b': vysledek.Append('б'); break;
                     case 'C':
                     case 'c':
                         if (i + 1 >= slovoLatinka.Length)
                         {
                             if (slovoLatinka[i] == 'C')
                             {
-                                prevodAzbukyNaLatinku.Append('Ц');
+                                vysledek.Append('Ц');
                             }
                             else
                             {
-                                prevodAzbukyNaLatinku.Append('ц');
+                                vysledek.Append('ц');
                             }
                             break;
                         }
@@ -45,59 +45,59 @@ namespace Latinka
                         {
                             if (slovoLatinka[i] == 'C')
                             {
-                                prevodAzbukyNaLatinku.Append('Ч');
+                                vysledek.Append('Ч');
                             }
                             else
                             {
-                                prevodAzbukyNaLatinku.Append('ч');
+                                vysledek.Append('ч');
                             }
                             i++;
                             break;
                         }
                         if (slovoLatinka[i] == 'C')
                         {
-                            prevodAzbukyNaLatinku.Append('Ц');
+                            vysledek.Append('Ц');
                         }
                         else
                         {
-                            prevodAzbukyNaLatinku.Append('ц');
+                            vysledek.Append('ц');
                         }
                         break;
-                    case 'D': prevodAzbukyNaLatinku.Append('Д'); break;
-                    case 'd': prevodAzbukyNaLatinku.Append('д'); break;
-                    case 'E': case 'É': case 'Ë': prevodAzbukyNaLatinku.Append('Е'); break;
-                    case 'e': case 'é': case 'ë': prevodAzbukyNaLatinku.Append('е'); break;
-                    case 'F': prevodAzbukyNaLatinku.Append('Ф'); break;
-                    case 'f': prevodAzbukyNaLatinku.Append('ф'); break;
-                    case 'G': case 'H': prevodAzbukyNaLatinku.Append('Г'); break;
-                    case 'g': case 'h': prevodAzbukyNaLatinku.Append('г'); break;
-                    case 'I': prevodAzbukyNaLatinku.Append('И'); break;
-                    case 'i': prevodAzbukyNaLatinku.Append('и'); break;
+                    case 'D': vysledek.Append('Д'); break;
+                    case 'd': vysledek.Append('д'); break;
+                    case 'E': case 'É': case 'Ë': vysledek.Append('Е'); break;
+                    case 'e': case 'é': case 'ë': vysledek.Append('е'); break;
+                    case 'F': vysledek.Append('Ф'); break;
+                    case 'f': vysledek.Append('ф'); break;
+                    case 'G': case 'H': vysledek.Append('Г'); break;
+                    case 'g': case 'h': vysledek.Append('г'); break;
+                    case 'I': vysledek.Append('И'); break;
+                    case 'i': vysledek.Append('и'); break;
                     case 'Y': case 'y':
                         if (i + 1 >= slovoLatinka.Length)
                         {
                             if (slovoLatinka[i] == 'Y')
                             {
-                                prevodAzbukyNaLatinku.Append('Ы');
+                                vysledek.Append('Ы');
                             }
                             else
                             {
-                                prevodAzbukyNaLatinku.Append('ы');
+                                vysledek.Append('ы');
                             }
                             break;
                         }
-                        if (prevodAzbukyNaLatinku.Length - 1 >= 0)
+                        if (vysledek.Length - 1 >= 0)
                         {
-                            if (prevodAzbukyNaLatinku[prevodAzbukyNaLatinku.Length - 1] == 'ь' ||
-                            prevodAzbukyNaLatinku[prevodAzbukyNaLatinku.Length - 1] == 'Ь')
+                            if (vysledek[vysledek.Length - 1] == 'ь' ||
+                            vysledek[vysledek.Length - 1] == 'Ь')
                             {
                                 if (slovoLatinka[i] == 'Y')
                                 {
-                                    prevodAzbukyNaLatinku.Append('Ы');
+                                    vysledek.Append('Ы');
                                 }
                                 else
                                 {
-                                    prevodAzbukyNaLatinku.Append('ы');
+                                    vysledek.Append('ы');
                                 }
                                 break;
                             }
@@ -107,20 +107,20 @@ namespace Latinka
                         {
 
                             case 'E': case 'e':
-                                if (prevodAzbukyNaLatinku.Length - 1 >= 0)
+                                if (vysledek.Length - 1 >= 0)
                                 {
-                                    if (prevodAzbukyNaLatinku[prevodAzbukyNaLatinku.Length - 1] == 'ь' ||
-                                    prevodAzbukyNaLatinku[prevodAzbukyNaLatinku.Length - 1] == 'Ь' ||
-                                    prevodAzbukyNaLatinku[prevodAzbukyNaLatinku.Length - 1] == 'ъ' ||
-                                    prevodAzbukyNaLatinku[prevodAzbukyNaLatinku.Length - 1] == 'Ъ')
+                                    if (vysledek[vysledek.Length - 1] == 'ь' ||
+                                    vysledek[vysledek.Length - 1] == 'Ь' ||
+                                    vysledek[vysledek.Length - 1] == 'ъ' ||
+                                    vysledek[vysledek.Length - 1] == 'Ъ')
                                     {
                                         if (slovoLatinka[i] == 'Y')
                                         {
-                                            prevodAzbukyNaLatinku.Append('Е');
+                                            vysledek.Append('Е');
                                         }
                                         else
                                         {
-                                            prevodAzbukyNaLatinku.Append('е');
+                                            vysledek.Append('е');
                                         }
                                         i++;
                                         break;
@@ -129,18 +129,18 @@ namespace Latinka
 
                                 break;
                             case 'I': case 'i':
-                                if (prevodAzbukyNaLatinku.Length - 1 >= 0)
+                                if (vysledek.Length - 1 >= 0)
                                 {
-                                    if (prevodAzbukyNaLatinku[prevodAzbukyNaLatinku.Length - 1] == 'ь'
-                                    || prevodAzbukyNaLatinku[prevodAzbukyNaLatinku.Length - 1] == 'Ь')
+                                    if (vysledek[vysledek.Length - 1] == 'ь'
+                                    || vysledek[vysledek.Length - 1] == 'Ь')
                                     {
                                         if (slovoLatinka[i] == 'Y')
                                         {
-                                            prevodAzbukyNaLatinku.Append('И');
+                                            vysledek.Append('И');
                                         }
                                         else
                                         {
-                                            prevodAzbukyNaLatinku.Append('и');
+                                            vysledek.Append('и');
                                         }
                                         i++;
                                     }
@@ -154,33 +154,33 @@ namespace Latinka
                             case 'U': case 'u':
                                 if (slovoLatinka[i] == 'Y')
                                 {
-                                    prevodAzbukyNaLatinku.Append('Ю');
+                                    vysledek.Append('Ю');
                                 }
                                 else
                                 {
-                                    prevodAzbukyNaLatinku.Append('ю');
+                                    vysledek.Append('ю');
                                 }
                                 i++;
                                 break;
                             case 'A': case 'a':
                                 if (slovoLatinka[i] == 'Y')
                                 {
-                                    prevodAzbukyNaLatinku.Append('Я');
+                                    vysledek.Append('Я');
                                 }
                                 else
                                 {
-                                    prevodAzbukyNaLatinku.Append('я');
+                                    vysledek.Append('я');
                                 }
                                 i++;
                                 break;
                             default:
                                 if (slovoLatinka[i] == 'Y')
                                 {
-                                    prevodAzbukyNaLatinku.Append('Ы');
+                                    vysledek.Append('Ы');
                                 }
                                 else
                                 {
-                                    prevodAzbukyNaLatinku.Append('ы');
+                                    vysledek.Append('ы');
                                 }
                                 break;
                         }
@@ -190,11 +190,11 @@ namespace Latinka
                         {
                             if (slovoLatinka[i] == 'K')
                             {
-                                prevodAzbukyNaLatinku.Append('К');
+                                vysledek.Append('К');
                             }
                             else
                             {
-                                prevodAzbukyNaLatinku.Append('к');
+                                vysledek.Append('к');
                             }
                             break;
                         }
@@ -202,49 +202,49 @@ namespace Latinka
                         {
                             if (slovoLatinka[i] == 'K')
                             {
-                                prevodAzbukyNaLatinku.Append('Х');
+                                vysledek.Append('Х');
                             }
                             else
                             {
-                                prevodAzbukyNaLatinku.Append('х');
+                                vysledek.Append('х');
                             }
                             i++;
                             break;
                         }
                         if (slovoLatinka[i] == 'K')
                         {
-                            prevodAzbukyNaLatinku.Append('К');
+                            vysledek.Append('К');
                         }
                         else
                         {
-                            prevodAzbukyNaLatinku.Append('к');
+                            vysledek.Append('к');
                         }
                         break;
-                    case 'L': prevodAzbukyNaLatinku.Append('Л'); break;
-                    case 'l': prevodAzbukyNaLatinku.Append('л'); break;
-                    case 'M': prevodAzbukyNaLatinku.Append('М'); break;
-                    case 'm': prevodAzbukyNaLatinku.Append('м'); break;
-                    case 'N': prevodAzbukyNaLatinku.Append('Н'); break;
-                    case 'n': prevodAzbukyNaLatinku.Append('н'); break;
-                    case 'O': prevodAzbukyNaLatinku.Append('О'); break;
-                    case 'o': prevodAzbukyNaLatinku.Append('о'); break;
-                    case 'P': prevodAzbukyNaLatinku.Append('П'); break;
-                    case 'p': prevodAzbukyNaLatinku.Append('п'); break;
-                    case 'Q': prevodAzbukyNaLatinku.Append("?Q?"); break;
-                    case 'q': prevodAzbukyNaLatinku.Append("?q?"); break;
-                    case 'R': prevodAzbukyNaLatinku.Append('Р'); break;
-                    case 'r': prevodAzbukyNaLatinku.Append('р'); break;
+                    case 'L': vysledek.Append('Л'); break;
+                    case 'l': vysledek.Append('л'); break;
+                    case 'M': vysledek.Append('М'); break;
+                    case 'm': vysledek.Append('м'); break;
+                    case 'N': vysledek.Append('Н'); break;
+                    case 'n': vysledek.Append('н'); break;
+                    case 'O': vysledek.Append('О'); break;
+                    case 'o': vysledek.Append('о'); break;
+                    case 'P': vysledek.Append('П'); break;
+                    case 'p': vysledek.Append('п'); break;
+                    case 'Q': vysledek.Append("?Q?"); break;
+                    case 'q': vysledek.Append("?q?"); break;
+                    case 'R': vysledek.Append('Р'); break;
+                    case 'r': vysledek.Append('р'); break;
                     case 'S': case 's':
 
                         if (i + 1 >= slovoLatinka.Length)
                         {
                             if (slovoLatinka[i] == 'S')
                             {
-                                prevodAzbukyNaLatinku.Append('С');
+                                vysledek.Append('С');
                             }
                             else
                             {
-                                prevodAzbukyNaLatinku.Append('с');
+                                vysledek.Append('с');
                             }
                             break;
                         }
@@ -255,11 +255,11 @@ namespace Latinka
                             {
                                 if (slovoLatinka[i] == 'S')
                                 {
-                                    prevodAzbukyNaLatinku.Append('Ш');
+                                    vysledek.Append('Ш');
                                 }
                                 else
                                 {
-                                    prevodAzbukyNaLatinku.Append('ш');
+                                    vysledek.Append('ш');
                                 }
                                 break;
                             }
@@ -269,11 +269,11 @@ namespace Latinka
                                 {
                                     if (slovoLatinka[i] == 'S')
                                     {
-                                        prevodAzbukyNaLatinku.Append('Щ');
+                                        vysledek.Append('Щ');
                                     }
                                     else
                                     {
-                                        prevodAzbukyNaLatinku.Append('щ');
+                                        vysledek.Append('щ');
                                     }
                                     i += 3;
                                     break;
@@ -283,11 +283,11 @@ namespace Latinka
 
                             if (slovoLatinka[i] == 'S')
                             {
-                                prevodAzbukyNaLatinku.Append('Ш');
+                                vysledek.Append('Ш');
                             }
                             else
                             {
-                                prevodAzbukyNaLatinku.Append('ш');
+                                vysledek.Append('ш');
                             }
                             i++;
                             break;
@@ -295,11 +295,11 @@ namespace Latinka
 
                         if (slovoLatinka[i] == 'S')
                         {
-                            prevodAzbukyNaLatinku.Append('С');
+                            vysledek.Append('С');
                         }
                         else
                         {
-                            prevodAzbukyNaLatinku.Append('с');
+                            vysledek.Append('с');
                         }
                         break;
                     case 'T': case 't':
@@ -307,11 +307,11 @@ namespace Latinka
                         {
                             if (slovoLatinka[i] == 'T')
                             {
-                                prevodAzbukyNaLatinku.Append('Т');
+                                vysledek.Append('Т');
                             }
                             else
                             {
-                                prevodAzbukyNaLatinku.Append('т');
+                                vysledek.Append('т');
                             }
                             break;
                         }
@@ -319,22 +319,22 @@ namespace Latinka
                         {
                             if (slovoLatinka[i] == 'T')
                             {
-                                prevodAzbukyNaLatinku.Append('Ц');
+                                vysledek.Append('Ц');
                             }
                             else
                             {
-                                prevodAzbukyNaLatinku.Append('ц');
+                                vysledek.Append('ц');
                             }
                             i++;
                             break;
                         }
                         if (slovoLatinka[i] == 'T')
                         {
-                            prevodAzbukyNaLatinku.Append('Т');
+                            vysledek.Append('Т');
                         }
                         else
                         {
-                            prevodAzbukyNaLatinku.Append('т');
+                            vysledek.Append('т');
                         }
                         break;
 
@@ -343,11 +343,11 @@ namespace Latinka
                         {
                             if (slovoLatinka[i] == 'U')
                             {
-                                prevodAzbukyNaLatinku.Append('У');
+                                vysledek.Append('У');
                             }
                             else
                             {
-                                prevodAzbukyNaLatinku.Append('у');
+                                vysledek.Append('у');
                             }
                             break;
                         }
@@ -356,45 +356,45 @@ namespace Latinka
                             case 'M': case 'm': case 'Ď': case 'ď': case 'Ň': case 'ň':
                                 if (slovoLatinka[i] == 'U')
                                 {
-                                    prevodAzbukyNaLatinku.Append('Ю');
+                                    vysledek.Append('Ю');
                                 }
                                 else
                                 {
-                                    prevodAzbukyNaLatinku.Append('ю');
+                                    vysledek.Append('ю');
                                 }
                                 break;
                             default:
                                 if (slovoLatinka[i] == 'U')
                                 {
-                                    prevodAzbukyNaLatinku.Append('У');
+                                    vysledek.Append('У');
                                 }
                                 else
                                 {
-                                    prevodAzbukyNaLatinku.Append('у');
+                                    vysledek.Append('у');
                                 }
                                 break;
                         }
 
                         break;
 
-                    case 'V': prevodAzbukyNaLatinku.Append('В'); break;
-                    case 'v': prevodAzbukyNaLatinku.Append('в'); break;
-                    case 'W': prevodAzbukyNaLatinku.Append('В'); break;
-                    case 'w': prevodAzbukyNaLatinku.Append('в'); break;
-                    case 'X': prevodAzbukyNaLatinku.Append("Кс"); break;
-                    case 'x': prevodAzbukyNaLatinku.Append("кс"); break;
-                    case 'J': prevodAzbukyNaLatinku.Append('Ы'); break;
-                    case 'j': prevodAzbukyNaLatinku.Append('ы'); break;
+                    case 'V': vysledek.Append('В'); break;
+                    case 'v': vysledek.Append('в'); break;
+                    case 'W': vysledek.Append('В'); break;
+                    case 'w': vysledek.Append('в'); break;
+                    case 'X': vysledek.Append("Кс"); break;
+                    case 'x': vysledek.Append("кс"); break;
+                    case 'J': vysledek.Append('Ы'); break;
+                    case 'j': vysledek.Append('ы'); break;
                     case 'Z': case 'z':
                         if (i + 1 >= slovoLatinka.Length)
                         {
                             if (slovoLatinka[i] == 'Z')
                             {
-                                prevodAzbukyNaLatinku.Append('З');
+                                vysledek.Append('З');
                             }
                             else
                             {
-                                prevodAzbukyNaLatinku.Append('з');
+                                vysledek.Append('з');
                             }
                             break;
                         }
@@ -402,39 +402,39 @@ namespace Latinka
                         {
                             if (slovoLatinka[i] == 'Z')
                             {
-                                prevodAzbukyNaLatinku.Append('Ж');
+                                vysledek.Append('Ж');
                             }
                             else
                             {
-                                prevodAzbukyNaLatinku.Append('ж');
+                                vysledek.Append('ж');
                             }
                             i++;
                             break;
                         }
                         if (slovoLatinka[i] == 'Z')
                         {
-                            prevodAzbukyNaLatinku.Append('З');
+                            vysledek.Append('З');
                         }
                         else
                         {
-                            prevodAzbukyNaLatinku.Append('з');
+                            vysledek.Append('з');
                         }
                         break;
-                    case '[': prevodAzbukyNaLatinku.Append(slovoLatinka[i]); break;
-                    case '\\': prevodAzbukyNaLatinku.Append(slovoLatinka[i]); break;
-                    case ']': prevodAzbukyNaLatinku.Append(slovoLatinka[i]); break;
-                    case '^': prevodAzbukyNaLatinku.Append(slovoLatinka[i]); break;
-                    case '_': prevodAzbukyNaLatinku.Append(slovoLatinka[i]); break;
-                    case '`': prevodAzbukyNaLatinku.Append(slovoLatinka[i]); break;
-                    case 'Ê': prevodAzbukyNaLatinku.Append(slovoLatinka[i]); break;
-                    case 'ê': prevodAzbukyNaLatinku.Append(slovoLatinka[i]); break;
+                    case '[': vysledek.Append(slovoLatinka[i]); break;
+                    case '\\': vysledek.Append(slovoLatinka[i]); break;
+                    case ']': vysledek.Append(slovoLatinka[i]); break;
+                    case '^': vysledek.Append(slovoLatinka[i]); break;
+                    case '_': vysledek.Append(slovoLatinka[i]); break;
+                    case '`': vysledek.Append(slovoLatinka[i]); break;
+                    case 'Ê': vysledek.Append(slovoLatinka[i]); break;
+                    case 'ê': vysledek.Append(slovoLatinka[i]); break;
                     default:
-                        prevodAzbukyNaLatinku.Append(slovoLatinka[i]);
+                        vysledek.Append(slovoLatinka[i]);
                         break;
                 }
             }
 
-            return prevodAzbukyNaLatinku.ToString();
+            return vysledek.ToString();
 
         }//vrat slovo
     }
